@@ -14,6 +14,10 @@ public class CharaManager : CharaDeclaration {
 	public CharaFaceChange C_CharaFaceChange;
 	void OnValidate()
 	{
+		if (AnimeDebugFlg)
+		{
+			ChangeCharaStand(DebugCType);
+		}
 	}
 	void Start()
 	{
