@@ -43,6 +43,6 @@ public static class Program
 		}
 		var face = chara.C_CharaFaceChange;
 		Console.WriteLine($"face    eye {Array.FindIndex(face.goEye, go => go.activeSelf)}, mouth {Array.FindIndex(face.goMouth, go => go.activeSelf)}");
-		Console.WriteLine("anime   " + (chara.Am.playingClip ?? "none"));
+		Console.WriteLine($"anime   {chara.Am.playingClip ?? "none"} / eye {chara.AmEye.playingClip ?? "none"}");
 	}
 }

@@ -26,6 +26,9 @@ public class CharaManager : CharaDeclaration {
     //Animation終了----------------------------------------------------
     public void StopAnimation()
     {
+		Am.Stop();
+		AmEye.Stop();
+		AnimationEyeName = string.Empty;
 
     }
 
@@ -174,6 +177,10 @@ public class CharaManager : CharaDeclaration {
 		if (Application.isPlaying)
 		{
 			Am.Play(AnimationName, PlayMode.StopAll);
+			if (AnimationEyeName != string.Empty)
+			{
+				AmEye.Play(AnimationEyeName, PlayMode.StopAll);
+			}
 		}
 		
 	}

@@ -28,6 +28,10 @@ namespace UnityEngine
 		{
 			playingClip = animation;
 		}
+		public void Stop()
+		{
+			playingClip = null;
+		}
 	}
 	public static class Application
 	{

@@ -47,4 +47,27 @@ public class CharaManagerTests
 		Assert.False(chara.goAcse_4_QueenStick.activeSelf);
 		Assert.Null(chara.Am.playingClip);
 	}
+
+	[Fact]
+	public void StopAnimationStopsBodyAndEyes()
+	{
+		Application.isPlaying = true;
+		var chara = Program.Wire(EnumCharaType.Nolmal_1, false);
+		chara.ChangeCharaStand(EnumCharaType.Nolmal_1);
+		chara.StopAnimation();
+		Assert.Null(chara.Am.playingClip);
+		Assert.Null(chara.AmEye.playingClip);
+	}
+
+	[Fact]
+	public void EyeAnimationPlaysWithItsStandAndEndsWithIt()
+	{
+		Application.isPlaying = true;
+		var chara = Program.Wire(EnumCharaType.Nolmal_3, false);
+		chara.ChangeCharaStand(EnumCharaType.Nolmal_3);
+		Assert.Equal("Chara@Eye_TypeB", chara.AmEye.playingClip);
+		chara.ChangeCharaStand(EnumCharaType.Nolmal_4);
+		Assert.Equal("Chara@Nolmal_4", chara.Am.playingClip);
+		Assert.Null(chara.AmEye.playingClip);
+	}
 }
